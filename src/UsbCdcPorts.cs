@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.IO;
 using System.IO.Ports;
 using Microsoft.Win32;
 
@@ -66,6 +67,12 @@ namespace Valvoria.FMReader
             string[] port_list_comport = SerialPort.GetPortNames();
             List<string> port_list_installed = GetNameOfInstalledUsbCdcPorts(usb_vid, usb_pid);
             foreach (string port in port_list_installed) {
+                // Mono on Unix reports device paths, and opens a name such as COM7 as the file of
+                // that name in the working folder.
+                if (Environment.OSVersion.Platform == PlatformID.Unix && File.Exists(port)) {
+                    port_list_avail.Add(port);
+                    continue;
+                }
                 foreach (string port_comport in port_list_comport) {
                     if (port_comport == port) {
                         port_list_avail.Add(port);
