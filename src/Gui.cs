@@ -2381,7 +2381,7 @@ namespace Valvoria.FMReader
                     case 'Ş': result.Append((char)(byte)(222)); break;
                     case 'Ę': result.Append((char)(byte)(202)); break;
                     case 'Ż': result.Append((char)(byte)(175)); break;
-                    case 'ŵ': result.Append((char)(byte)(209)); break;
+                    case 'Ń': result.Append((char)(byte)(209)); break;
                     case 'Ś': result.Append((char)(byte)(140)); break;
                     case 'Ć': result.Append((char)(byte)(198)); break;
                     case 'Ó': result.Append((char)(byte)(211)); break;
@@ -2404,7 +2404,7 @@ namespace Valvoria.FMReader
                                 case 'ł': result.Append((char)(byte)(179)); break;
                                 case 'ń': result.Append((char)(byte)(241)); break;
                                 case 'ó': result.Append((char)(byte)(243)); break;
-                                case 'ś': result.Append((char)(byte)(182)); break; 
+                                case 'ś': result.Append((char)(byte)(156)); break; 
                                 case 'ź': result.Append((char)(byte)(159)); break;
                                 case 'ż': result.Append((char)(byte)(191)); break;
                                 default:
