@@ -129,6 +129,9 @@ namespace Valvoria.FMReader.Tests
             m_timer.Tick += Answer;
             m_timer.Start();
             Gui = new Gui();
+            // Mono's file dialogs open in the folder used last, and fail to save where it is gone.
+            Get<FileDialog>("m_save_file_dialog").InitialDirectory = TestMemory.Folder;
+            Get<FileDialog>("openFileDialog1").InitialDirectory = TestMemory.Folder;
             Gui.Show();
             Pump();
         }

@@ -13,10 +13,14 @@ namespace Valvoria.FMReader.Tests
     /// memory: FM daily reports 1-12 March 2024 at 21:00, FM receipts on three daily reports, PM
     /// documents with numbers and items.
     /// </summary>
-    public class JobTests
+    public class JobTests : IDisposable
     {
-        // Kept after the test: Mono's file dialogs start in the folder used last.
-        private readonly string m_folder = Directory.CreateDirectory(Path.Combine(TestMemory.Folder, "saved", Guid.NewGuid().ToString("N"))).FullName;
+        private readonly string m_folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fmreader-" + Guid.NewGuid().ToString("N"))).FullName;
+
+        public void Dispose()
+        {
+            Directory.Delete(m_folder, true);
+        }
 
         private const string TRANSFER = "   Błędy transmisji: 2";
 
