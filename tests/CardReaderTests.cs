@@ -58,39 +58,33 @@ namespace Valvoria.FMReader.Tests
             }
         }
 
+        /// <summary>
+        /// Opens a reader on the view and page given, and checks its count of pages and entries.
+        /// </summary>
+        private static CardReader OpenView(int source, int type, int selection, uint page, uint pages, uint entries)
+        {
+            GlobalVar.FMEJState = source;
+            GlobalVar.FMEJ_Type_Bill_State = type;
+            GlobalVar.FMEJ_Bill_Event_State = selection;
+            GlobalVar.SelectedIndexOfFmEntry = page;
+            CardReader reader = new CardReader("COM7");
+            Assert.Equal(pages, GlobalVar.NumberOfFmEntries);
+            Assert.Equal(entries, reader.NumerOfEntries);
+            return reader;
+        }
+
         [Fact]
         public void Views_ComeInPagesForFmReceiptsAndEventLog_AndCanHideReceipts()
         {
             TestMemory.ResetGlobalVar();
             using (PortLink.Ecr(TestMemory.Load()))
             {
-                GlobalVar.FMEJ_Bill_Event_State = 1;
-                foreach (uint[] page in new[] { new uint[] { 0, 2 }, new uint[] { 2, 1 }, new uint[] { 3, 0 } })
+                OpenView(0, 0, 1, 0, 3, 2).Dispose();
+                OpenView(0, 0, 1, 2, 3, 1).Dispose();
+                OpenView(0, 0, 1, 3, 3, 0).Dispose();
+                OpenView(0, 1, 5, 0, 2, 2).Dispose();
+                using (CardReader reader = OpenView(1, 0, 2, 0, 0, 6))
                 {
-                    GlobalVar.SelectedIndexOfFmEntry = page[0];
-                    using (CardReader reader = new CardReader("COM7"))
-                    {
-                        Assert.Equal(3u, GlobalVar.NumberOfFmEntries);
-                        Assert.Equal(page[1], reader.NumerOfEntries);
-                    }
-                }
-
-                GlobalVar.SelectedIndexOfFmEntry = 0;
-                GlobalVar.FMEJ_Type_Bill_State = 1;
-                GlobalVar.FMEJ_Bill_Event_State = 5;
-                using (CardReader reader = new CardReader("COM7"))
-                {
-                    Assert.Equal(2u, GlobalVar.NumberOfFmEntries);
-                    Assert.Equal(2u, reader.NumerOfEntries);
-                }
-
-                GlobalVar.FMEJState = 1;
-                GlobalVar.FMEJ_Type_Bill_State = 0;
-                GlobalVar.FMEJ_Bill_Event_State = 2;
-                using (CardReader reader = new CardReader("COM7"))
-                {
-                    Assert.Equal(0u, GlobalVar.NumberOfFmEntries);
-                    Assert.Equal(6u, reader.NumerOfEntries);
                     reader.ShowHideRecEntries(false);
                     Assert.Equal(2u, reader.NumerOfEntries);
                 }
