@@ -194,7 +194,7 @@ namespace Valvoria.FMReader.EcrStub
         }
 
         /// <summary>
-        /// FM receipts and the FM event log come in pages, one for each daily report number.
+        /// FM receipts come in pages, one for each daily report number; every other view is one list.
         /// </summary>
         private static byte[] OpenView(byte[] data)
         {
@@ -207,7 +207,7 @@ namespace Valvoria.FMReader.EcrStub
             }
 
             uint pages = 0;
-            if (data[0] == 0 && ((data[1] == 0 && data[2] == 1) || (data[1] == 1 && data[2] == 5)))
+            if (data[0] == 0 && data[1] == 0 && data[2] == 1)
             {
                 List<int> dailies = entries.Select(e => e.daily).Distinct().OrderBy(d => d).ToList();
                 uint page = BitConverter.ToUInt32(data, 5);

@@ -74,7 +74,7 @@ namespace Valvoria.FMReader.Tests
         }
 
         [Fact]
-        public void Views_ComeInPagesForFmReceiptsAndEventLog_AndCanHideReceipts()
+        public void Views_ComeInPagesForFmReceiptsAlone_AndCanHideReceipts()
         {
             TestMemory.ResetGlobalVar();
             using (PortLink.Ecr(TestMemory.Load()))
@@ -82,7 +82,7 @@ namespace Valvoria.FMReader.Tests
                 OpenView(0, 0, 1, 0, 3, 2).Dispose();
                 OpenView(0, 0, 1, 2, 3, 1).Dispose();
                 OpenView(0, 0, 1, 3, 3, 0).Dispose();
-                OpenView(0, 1, 5, 0, 2, 2).Dispose();
+                OpenView(0, 1, 5, 0, 0, 3).Dispose();
                 using (CardReader reader = OpenView(1, 0, 2, 0, 0, 6))
                 {
                     reader.ShowHideRecEntries(false);

@@ -71,7 +71,9 @@ namespace Valvoria.FMReader.Tests
                 gui.View(0, 1, 0);
                 Assert.Equal("Paragon: 1/1   Zakres: 1-1" + TRANSFER, gui.Status);
                 gui.View(0, 1, 5);
-                Assert.Equal("Paragon: 1/2   Zakres: 1-2" + TRANSFER, gui.Status);
+                Assert.Equal("Paragon: 1/3   Zakres: 1-3" + TRANSFER, gui.Status);
+                gui.Click("m_btn_end");
+                Assert.Equal("Paragon: 3/3   Zakres: 1-3" + TRANSFER, gui.Status);
                 gui.View(0, 1, 5, 1);
                 Assert.Equal("Paragon: 1/1   Zakres: 1-1" + TRANSFER, gui.Status);
                 gui.View(0, 1, 1);
