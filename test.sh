@@ -7,7 +7,7 @@ dotnet build "$root/FMReader.slnx"
 mkdir -p "$root/stubs/bin"
 gcc -shared -fPIC -o "$root/stubs/bin/ptyserial.so" "$root/stubs/ptyserial.c" -ldl
 if [ -z "${DISPLAY:-}" ]; then
-    Xvfb :97 -screen 0 1600x1200x24 &
+    Xvfb :97 -screen 0 1600x1600x24 &
     xvfb=$!
     trap 'kill $xvfb' EXIT
     export DISPLAY=:97
