@@ -33,8 +33,10 @@ namespace Valvoria.FMReader
                     string friendly_name = rk_vid_pid_key.GetValue ("FriendlyName", "") as string;
                     if (!string.IsNullOrEmpty (friendly_name))
                         port_list.Add (friendly_name);
+                    rk_vid_pid_key.Close ();
                 }
             }
+            rk_vid_pid.Close ();
             return port_list;
         }
 
