@@ -801,6 +801,11 @@ namespace Valvoria.FMReader
 
         private void m_btn_forward_1_Click(object sender, EventArgs e)
         {
+            if (m_card_reader == null)
+            {
+                return;
+            }
+
             // In FM mode with selection 1, going past the last entry on the current page loads the
             // next page through a reconnect instead of moving the index.
             if ((m_card_reader.NumerOfEntries - 1 < m_receipt_no + 1 && GlobalVar.FMEJ_Bill_Event_State == 1 && GlobalVar.FMEJState == 0) || (m_card_reader.NumerOfEntries == 0 && GlobalVar.FMEJ_Bill_Event_State == 1 && GlobalVar.FMEJState == 0))
@@ -827,6 +832,10 @@ namespace Valvoria.FMReader
 
         private void m_btn_forward_10_Click(object sender, EventArgs e)
         {
+            if (m_card_reader == null)
+            {
+                return;
+            }
 
             if ((m_card_reader.NumerOfEntries - 1 < m_receipt_no + 1 && GlobalVar.FMEJ_Bill_Event_State == 1 && GlobalVar.FMEJState == 0) || (m_card_reader.NumerOfEntries == 0 && GlobalVar.FMEJ_Bill_Event_State == 1 && GlobalVar.FMEJState == 0))
             {
@@ -853,6 +862,11 @@ namespace Valvoria.FMReader
 
         private void m_btn_forward_100_Click(object sender, EventArgs e)
         {
+            if (m_card_reader == null)
+            {
+                return;
+            }
+
             if ((m_card_reader.NumerOfEntries - 1 < m_receipt_no + 1 && GlobalVar.FMEJ_Bill_Event_State == 1 && GlobalVar.FMEJState == 0) || (m_card_reader.NumerOfEntries == 0 && GlobalVar.FMEJ_Bill_Event_State == 1 && GlobalVar.FMEJState == 0))
             {
                 if(GlobalVar.NumberOfFmEntries > GlobalVar.SelectedIndexOfFmEntry)
@@ -876,6 +890,11 @@ namespace Valvoria.FMReader
 
         private void m_btn_end_Click(object sender, EventArgs e)
         {
+            if (m_card_reader == null)
+            {
+                return;
+            }
+
             if ((m_card_reader.NumerOfEntries - 1 < m_receipt_no + 1 && GlobalVar.FMEJ_Bill_Event_State == 1 && GlobalVar.FMEJState == 0) || (m_card_reader.NumerOfEntries == 0 && GlobalVar.FMEJ_Bill_Event_State == 1 && GlobalVar.FMEJState == 0))
             {
                 if(GlobalVar.NumberOfFmEntries > GlobalVar.SelectedIndexOfFmEntry)
@@ -900,6 +919,11 @@ namespace Valvoria.FMReader
 
         private void m_btn_back_1_Click(object sender, EventArgs e)
         {
+            if (m_card_reader == null)
+            {
+                return;
+            }
+
             // At entry 0 in the paged view, going back moves to the previous page instead of going
             // below 0.
             if ((m_receipt_no == 0 && GlobalVar.FMEJ_Bill_Event_State == 1 && GlobalVar.FMEJState == 0) || (m_card_reader.NumerOfEntries == 0 && GlobalVar.FMEJ_Bill_Event_State == 1 && GlobalVar.FMEJState == 0))
@@ -934,6 +958,11 @@ namespace Valvoria.FMReader
 
         private void m_btn_back_10_Click(object sender, EventArgs e)
         {
+            if (m_card_reader == null)
+            {
+                return;
+            }
+
             if ((m_receipt_no == 0 && GlobalVar.FMEJ_Bill_Event_State == 1 && GlobalVar.FMEJState == 0) || (m_card_reader.NumerOfEntries == 0 && GlobalVar.FMEJ_Bill_Event_State == 1 && GlobalVar.FMEJState == 0))
             {
                 if(GlobalVar.SelectedIndexOfFmEntry != 0)
@@ -973,6 +1002,11 @@ namespace Valvoria.FMReader
 
         private void m_btn_back_100_Click(object sender, EventArgs e)
         {
+            if (m_card_reader == null)
+            {
+                return;
+            }
+
             if ((m_receipt_no == 0 && GlobalVar.FMEJ_Bill_Event_State == 1 && GlobalVar.FMEJState == 0) || (m_card_reader.NumerOfEntries == 0 && GlobalVar.FMEJ_Bill_Event_State == 1 && GlobalVar.FMEJState == 0))
             {
                 if(GlobalVar.SelectedIndexOfFmEntry != 0)
@@ -1022,6 +1056,11 @@ namespace Valvoria.FMReader
 
         private void m_btn_start_Click(object sender, EventArgs e)
         {
+            if (m_card_reader == null)
+            {
+                return;
+            }
+
             if ((m_receipt_no == 0 && GlobalVar.FMEJ_Bill_Event_State == 1 && GlobalVar.FMEJState == 0) || (m_card_reader.NumerOfEntries == 0 && GlobalVar.FMEJ_Bill_Event_State == 1 && GlobalVar.FMEJState == 0))
             {
                 if(GlobalVar.SelectedIndexOfFmEntry != 0)
@@ -2428,6 +2467,11 @@ namespace Valvoria.FMReader
 
         private void button1_Click(object sender, EventArgs e)
         {
+            if (m_card_reader == null)
+            {
+                return;
+            }
+
             GlobalVar.docNum = docnum_text.Text;
             GlobalVar.pluName = conver2charset1254(pluName_txt.Text);
             // The tax rate is upper-cased, so "a" matches rate "A".

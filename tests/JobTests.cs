@@ -23,6 +23,7 @@ namespace Valvoria.FMReader.Tests
         }
 
         private const string TRANSFER = "   Błędy transmisji: 2";
+        private const string NO_PORT = "Niepoprawne ustawienia komunikacji z czytnikiem kart. Sprawdź połączenie USB i port szeregowy";
 
         [Fact]
         public void Start_ListsTheRegisterPort_OrWarnsWithoutIt()
@@ -35,7 +36,7 @@ namespace Valvoria.FMReader.Tests
             using (GuiDriver gui = new GuiDriver(null))
             {
                 Assert.Empty(gui.Get<ComboBox>("m_cmb_com_port").Items);
-                Assert.Equal(new[] { "Niepoprawne ustawienia komunikacji z czytnikiem kart. Sprawdź połączenie USB i port szeregowy" }, gui.Messages);
+                Assert.Equal(new[] { NO_PORT }, gui.Messages);
             }
         }
 
@@ -93,11 +94,11 @@ namespace Valvoria.FMReader.Tests
         [Fact]
         public void Navigate_MovesWithinTheEntries_AndPagesThroughFmReceipts()
         {
+            var steps = new[] { Tuple.Create("m_btn_end", 12), Tuple.Create("m_btn_start", 1), Tuple.Create("m_btn_forward_10", 11),
+                                Tuple.Create("m_btn_forward_100", 12), Tuple.Create("m_btn_back_1", 11), Tuple.Create("m_btn_back_10", 1),
+                                Tuple.Create("m_btn_forward_1", 2), Tuple.Create("m_btn_back_100", 1) };
             using (GuiDriver gui = new GuiDriver())
             {
-                var steps = new[] { Tuple.Create("m_btn_end", 12), Tuple.Create("m_btn_start", 1), Tuple.Create("m_btn_forward_10", 11),
-                                    Tuple.Create("m_btn_forward_100", 12), Tuple.Create("m_btn_back_1", 11), Tuple.Create("m_btn_back_10", 1),
-                                    Tuple.Create("m_btn_forward_1", 2), Tuple.Create("m_btn_back_100", 1) };
                 foreach (var step in steps)
                 {
                     gui.Click(step.Item1);
@@ -114,6 +115,16 @@ namespace Valvoria.FMReader.Tests
                 Assert.Equal("Paragon: 1/1   Zakres: 1-1   Strona: 3/3" + TRANSFER, gui.Status);
                 gui.Click("m_btn_back_1");
                 Assert.Equal("Paragon: 1/2   Zakres: 1-2   Strona: 2/3" + TRANSFER, gui.Status);
+            }
+
+            using (GuiDriver gui = new GuiDriver(null))
+            {
+                foreach (var step in steps)
+                {
+                    gui.Click(step.Item1);
+                }
+                gui.Click("button1");
+                Assert.Equal(new[] { NO_PORT }, gui.Messages);
             }
         }
 
