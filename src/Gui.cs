@@ -2051,12 +2051,13 @@ namespace Valvoria.FMReader
                            // every entry on the end date itself is kept.
                            if (timestamp > range_parameters.date_time_stop)
                            {
-                               // The very first entry already lies after the end, so nothing falls
-                               // in the period. The full range is then kept.
-                               if (i2 == 0)
+                               // The first entry from the start already lies after the end, so
+                               // nothing falls in the period. The full range is then kept.
+                               if (i2 == range_start)
                                {
                                    MessageBox.Show("Brak dokumentów w wybranym okresie.", "FM & PM Reader Tool // Zakres dokumentów",
                                         MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                   range_start = 0;
                                    range_stop = num_of_entries - 1;
                                    CancelCheck = 1;
                                }

@@ -232,9 +232,13 @@ namespace Valvoria.FMReader.Tests
 
                 SetDateRange(gui, new DateTime(2024, 3, 6), new DateTime(2024, 3, 5));
                 SetDateRange(gui, new DateTime(2025, 1, 1), new DateTime(2025, 1, 2));
-                Assert.Equal(new[] { "Data początkowa nie może być późniejsza, niż data końcowa. Sprawdź wprowadzony zakres.",
-                                     "Brak dokumentów w wybranym okresie." }, gui.Messages);
                 Assert.Equal("Paragon: 3/12   Zakres: 1-12" + TRANSFER, gui.Status);
+
+                gui.View(1, 0, 1);
+                SetDateRange(gui, new DateTime(2024, 3, 3), new DateTime(2024, 3, 3));
+                Assert.Equal(new[] { "Data początkowa nie może być późniejsza, niż data końcowa. Sprawdź wprowadzony zakres.",
+                                     "Brak dokumentów w wybranym okresie.", "Brak dokumentów w wybranym okresie." }, gui.Messages);
+                Assert.Equal("Paragon: 1/2   Zakres: 1-2" + TRANSFER, gui.Status);
             }
         }
 
