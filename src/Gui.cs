@@ -1417,10 +1417,15 @@ namespace Valvoria.FMReader
                         {
                             m_card_reader.ClearCompleteCard();
                         }
+                        else
+                        {
+                            return;
+                        }
                 }
                 catch(Exception ex)
                 {
                     HandleError(ex);
+                    return;
                 }
 
                 Thread.Sleep(5 * 1000);
