@@ -1729,6 +1729,11 @@ namespace Valvoria.FMReader
             finally
             {
                 m_card_reader.SignCheckControl = false;
+
+                if (output != null)
+                {
+                    output.Close();
+                }
             }
         }
 
