@@ -548,6 +548,11 @@ namespace Valvoria.FMReader
 
             }
 
+            m_tlp_range.Enabled = range_active;
+            m_tlp_go_to.Enabled = go_to_active;
+            m_menu_item_print.Enabled = range_active;
+            m_menu_item_save_range.Enabled = range_active;
+
             if (m_range_receipt_no_start == uint.MaxValue)
             {
                 m_tlp_go_to.Enabled = false;
@@ -753,6 +758,8 @@ namespace Valvoria.FMReader
                 }
                 
             }
+
+            EnableDisableGui();
 
             // ShowSignCheck is 1 when the signature matched and any other positive value when it
             // did not. It is reset so the message appears only once.
