@@ -1,10 +1,3 @@
-using System.IO.Ports;
-using System.Web;
-using System.Web.Script.Serialization;
-using System.Windows.Forms;
-using F = Valvoria.FMReader;
-
-
 namespace Valvoria.FMReader
 {
     /// <summary>
