@@ -2433,22 +2433,22 @@ namespace Valvoria.FMReader
                 char chr = input[i];
                 switch (chr)
                 {
-                    case 'Ü': result.Append((char)(byte)(220)); break;
-                    case 'İ': result.Append((char)(byte)(221)); break;
-                    case 'Ş': result.Append((char)(byte)(222)); break;
-                    case 'Ę': result.Append((char)(byte)(202)); break;
-                    case 'Ż': result.Append((char)(byte)(175)); break;
-                    case 'Ń': result.Append((char)(byte)(209)); break;
-                    case 'Ś': result.Append((char)(byte)(140)); break;
-                    case 'Ć': result.Append((char)(byte)(198)); break;
-                    case 'Ó': result.Append((char)(byte)(211)); break;
-                    case 'Ą': result.Append((char)(byte)(165)); break;
-                    case 'Ł': result.Append((char)(byte)(163)); break;
-                    case 'Ź': result.Append((char)(byte)(143)); break;
+                    case 'Ü': result.Append((char)220); break;
+                    case 'İ': result.Append((char)221); break;
+                    case 'Ş': result.Append((char)222); break;
+                    case 'Ę': result.Append((char)202); break;
+                    case 'Ż': result.Append((char)175); break;
+                    case 'Ń': result.Append((char)209); break;
+                    case 'Ś': result.Append((char)140); break;
+                    case 'Ć': result.Append((char)198); break;
+                    case 'Ó': result.Append((char)211); break;
+                    case 'Ą': result.Append((char)165); break;
+                    case 'Ł': result.Append((char)163); break;
+                    case 'Ź': result.Append((char)143); break;
                     default:
                         if (0x0105 == chr)
                         {
-                            result.Append((char)(byte)(185));
+                            result.Append((char)185);
                         }
                         else
                         {
@@ -2456,20 +2456,20 @@ namespace Valvoria.FMReader
                             switch (chr)
                             {
 
-                                case 'ć': result.Append((char)(byte)(230)); break;
-                                case 'ę': result.Append((char)(byte)(234)); break;  
-                                case 'ł': result.Append((char)(byte)(179)); break;
-                                case 'ń': result.Append((char)(byte)(241)); break;
-                                case 'ó': result.Append((char)(byte)(243)); break;
-                                case 'ś': result.Append((char)(byte)(156)); break; 
-                                case 'ź': result.Append((char)(byte)(159)); break;
-                                case 'ż': result.Append((char)(byte)(191)); break;
+                                case 'ć': result.Append((char)230); break;
+                                case 'ę': result.Append((char)234); break;  
+                                case 'ł': result.Append((char)179); break;
+                                case 'ń': result.Append((char)241); break;
+                                case 'ó': result.Append((char)243); break;
+                                case 'ś': result.Append((char)156); break; 
+                                case 'ź': result.Append((char)159); break;
+                                case 'ż': result.Append((char)191); break;
                                 default:
                                     switch (chr)
                                     {
                                       
-                                        case 'ś': result.Append((char)(byte)(156)); break;
-                                        case '€': result.Append((char)(byte)(128)); break;
+                                        case 'ś': result.Append((char)156); break;
+                                        case '€': result.Append((char)128); break;
                                         default:
                                             result.Append(chr.ToString(provider));
                                             break;
