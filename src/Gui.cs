@@ -169,12 +169,10 @@ namespace Valvoria.FMReader
                 data += "<pre>\r\n" + report.GetDetailReport() + "</pre>\r\n";
             }
 
-            string page = data +
-                          "\r\n" +
-                          "</body>\r\n" +
-                          "</html>";
-
-            return page;
+            return data +
+                   "\r\n" +
+                   "</body>\r\n" +
+                   "</html>";
         }
 
 
@@ -384,9 +382,7 @@ namespace Valvoria.FMReader
             for (i = 0; i < sizes.Length && bytes >= 1024; i++, bytes /= 1024)
                 dblAmt = bytes / 1024.0;
 
-            string text = String.Format("{0:0.##} {1}", dblAmt, sizes[i]);
-
-            return text;
+            return String.Format("{0:0.##} {1}", dblAmt, sizes[i]);
         }
 
         private void ShowUsedFree()
@@ -529,7 +525,7 @@ namespace Valvoria.FMReader
                 if ((m_card_reader == null) || (m_card_reader.NumerOfEntries == 0) || 
                     m_background_worker.IsBusy || m_background_worker_search.IsBusy || m_background_worker_search_time.IsBusy)
                 {
-                    range_active = (GlobalVar.FMEJ_Type_Bill_State == 1 && GlobalVar.FMEJ_Bill_Event_State == 5 && GlobalVar.FMEJState == 0 && GlobalVar.NumberOfFmEntries != 0) ? true : false;
+                    range_active = (GlobalVar.FMEJ_Type_Bill_State == 1 && GlobalVar.FMEJ_Bill_Event_State == 5 && GlobalVar.FMEJState == 0 && GlobalVar.NumberOfFmEntries != 0);
                     go_to_active = false;
                 }
                 else
@@ -2377,7 +2373,7 @@ namespace Valvoria.FMReader
 
             if(current_event_type != (GlobalVar.FMEJ_Event_Type_State == false ? 0 : 1))
             {
-                GlobalVar.FMEJ_Event_Type_State = (event_type_selection.SelectedIndex == 0 ? false : true);
+                GlobalVar.FMEJ_Event_Type_State = (event_type_selection.SelectedIndex != 0);
 
                 if (m_cmb_com_port.Items.Count > 0)
                 {
@@ -2413,10 +2409,7 @@ namespace Valvoria.FMReader
         // -------- private methods --------
         private char ByteToChar(byte b)
         {
-            Encoding ascii = Encoding.ASCII;
-            Char c = ascii.GetChars(new byte[] { b })[0];
-
-            return c;
+            return Encoding.ASCII.GetChars(new byte[] { b })[0];
         }
 
         /// <summary>
