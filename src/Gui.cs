@@ -387,7 +387,7 @@ namespace Valvoria.FMReader
 
         private void ShowUsedFree()
         {
-            long value, fm_size = 0,fm_used = 0 ,fm_free = 0,FmSize, fm_good, fm_free_size;
+            long value, fm_size = 0,fm_used = 0 ,fm_free = 0,fm_total_size, fm_used_size, fm_free_size;
 
             try
             {
@@ -404,8 +404,8 @@ namespace Valvoria.FMReader
                 fm_size = m_card_reader.FreeSpace + m_card_reader.UsedSpace;
                 fm_used = m_card_reader.UsedSpace;
                 fm_free = m_card_reader.FreeSpace;
-                FmSize = ((m_card_reader.FreeSpace + m_card_reader.UsedSpace) * 10L);
-                fm_good = (m_card_reader.UsedSpace * 10L);
+                fm_total_size = ((m_card_reader.FreeSpace + m_card_reader.UsedSpace) * 10L);
+                fm_used_size = (m_card_reader.UsedSpace * 10L);
                 fm_free_size = (m_card_reader.FreeSpace * 10L) ;
                
 
@@ -424,8 +424,8 @@ namespace Valvoria.FMReader
             // "RFD".
             if (fm_ej_communication_select.SelectedIndex == 1)
             {
-                m_show_memory_size.Text = FormatBytes(FmSize);
-                m_show_memory_used.Text = FormatBytes(fm_good);
+                m_show_memory_size.Text = FormatBytes(fm_total_size);
+                m_show_memory_used.Text = FormatBytes(fm_used_size);
                 m_show_memory_free.Text = FormatBytes(fm_free_size);
             }
 
@@ -473,15 +473,15 @@ namespace Valvoria.FMReader
                         {
                             builder.AppendFormat("{0}: ", GuiResx.PM_SHOW + " NO");
 
-                            StringBuilder strbldr = new StringBuilder();
+                            StringBuilder pm_no_hex = new StringBuilder();
 
                             for (int i = 15; i >= 12; i--)
                             {
-                                strbldr.AppendFormat("{0:x2}", unique_id[i]);
+                                pm_no_hex.AppendFormat("{0:x2}", unique_id[i]);
                             }
-                            strbldr.Append("     ");
+                            pm_no_hex.Append("     ");
 
-                            builder.Append(strbldr.ToString().ToUpper());
+                            builder.Append(pm_no_hex.ToString().ToUpper());
 
                         }
 
@@ -490,12 +490,12 @@ namespace Valvoria.FMReader
 
                     // The last 12 bytes are always shown reversed. An ID shorter than 12 bytes
                     // makes the indexing throw, and the catch clears the label.
-                    StringBuilder str2r = new StringBuilder();
+                    StringBuilder id_hex = new StringBuilder();
                     for (int i = 11; i >= 0; i--)
                     {
-                        str2r.AppendFormat("{0:x2}", unique_id[i]);
+                        id_hex.AppendFormat("{0:x2}", unique_id[i]);
                     }
-                    builder.Append(str2r.ToString().ToUpper());
+                    builder.Append(id_hex.ToString().ToUpper());
 
                     m_lbl_unique_id.Text = builder.ToString();
                 }

@@ -145,8 +145,8 @@ namespace Valvoria.FMReader {
             // example, free 500 and used 898 give a total of 1398; 1398*100/1398 = 100, and used
             // 898*100/1398 = 64 after truncation, so 36 is returned. The uint products overflow
             // once the total passes about 42.9 million.
-            uint free_lines = (free_space + used_space) * 100 / 1398;
-            uint rest_lines = free_lines - used_space * 100 / 1398;
+            uint all_lines = (free_space + used_space) * 100 / 1398;
+            uint rest_lines = all_lines - used_space * 100 / 1398;
             return rest_lines;
 
         }
