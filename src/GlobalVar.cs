@@ -6,7 +6,7 @@ namespace Valvoria.FMReader
     /// </summary>
     public static class GlobalVar
     {
-        public static int FMEJState = 0; //0 - none, 1 - shift, 2 - session
+        public static int FMEJState = 0; //0 - fiscal memory (FM), 1 - electronic journal (PM)
         public static int FMEJ_Bill_Event_State = 0;
         public static int FMEJ_Type_Bill_State = 0;
         public static bool FMEJ_Event_Type_State = false;
